@@ -86,7 +86,6 @@ namespace FSharp.ViewModule
                         {
                             ValidationResult.PropertyValidation thisCase = (ValidationResult.PropertyValidation)this;
                             ValidationResult.PropertyValidation otherCase = (ValidationResult.PropertyValidation)obj;
-                            System.Collections.IComparer thisOrderHash = LanguagePrimitives.GenericComparer;
                             // Ordinal comparison, so field names order by character code and not
                             // by culture: "Zip" sorts before "age" because 'Z' is 90 and 'a' is
                             // 97. A null name sorts before any non-null name.
@@ -99,24 +98,16 @@ namespace FSharp.ViewModule
                             {
                                 return cmp;
                             }
-                            // The comparer is fetched again here, so the name comparison above
-                            // never uses it.
-                            thisOrderHash = LanguagePrimitives.GenericComparer;
-                            FSharpList<string> l1 = thisCase._error;
-                            FSharpList<string> l2 = otherCase._error;
                             // The message lists are compared only when the names tie; they compare
                             // element by element, and a list that is a prefix of another sorts
                             // first.
-                            return l1.CompareTo(l2, thisOrderHash);
+                            return thisCase._error.CompareTo(otherCase._error, LanguagePrimitives.GenericComparer);
                         }
                         else
                         {
                             ValidationResult.EntityValidation thisCase = (ValidationResult.EntityValidation)this;
                             ValidationResult.EntityValidation otherCase = (ValidationResult.EntityValidation)obj;
-                            System.Collections.IComparer thisOrderHash = LanguagePrimitives.GenericComparer;
-                            FSharpList<string> l1 = thisCase._error;
-                            FSharpList<string> l2 = otherCase._error;
-                            return l1.CompareTo(l2, thisOrderHash);
+                            return thisCase._error.CompareTo(otherCase._error, LanguagePrimitives.GenericComparer);
                         }
                     }
                     else
@@ -181,17 +172,13 @@ namespace FSharp.ViewModule
                             {
                                 return cmp;
                             }
-                            FSharpList<string> l1 = thisCase._error;
-                            FSharpList<string> l2 = otherCase._error;
-                            return l1.CompareTo(l2, comp);
+                            return thisCase._error.CompareTo(otherCase._error, comp);
                         }
                         else
                         {
                             ValidationResult.EntityValidation thisCase = (ValidationResult.EntityValidation)this;
                             ValidationResult.EntityValidation otherCase = (ValidationResult.EntityValidation)objTyped;
-                            FSharpList<string> l1 = thisCase._error;
-                            FSharpList<string> l2 = otherCase._error;
-                            return l1.CompareTo(l2, comp);
+                            return thisCase._error.CompareTo(otherCase._error, comp);
                         }
                     }
                     else
