@@ -139,7 +139,7 @@ namespace FSharp.ViewModule
         {
             // The cast throws InvalidCastException when obj is non-null and not a
             // ValidationResult; a null obj compares as 1.
-            return this.CompareTo(((ValidationResult)obj));
+            return this.CompareTo((ValidationResult)obj);
         }
         
         /// <summary>
@@ -150,10 +150,10 @@ namespace FSharp.ViewModule
         {
             // The cast runs before the null checks, so an argument of another type throws here
             // instead of returning a result.
-            ValidationResult objTyped = ((ValidationResult)obj);
+            ValidationResult objTyped = (ValidationResult)obj;
             if (this != null)
             {
-                if (((ValidationResult)obj) != null)
+                if (objTyped != null)
                 {
                     int tag = this.Tag;
                     int tag2 = objTyped.Tag;
@@ -193,7 +193,7 @@ namespace FSharp.ViewModule
             }
             else
             {
-                if ((ValidationResult)obj != null)
+                if (objTyped != null)
                 {
                     return -1;
                 }
@@ -218,7 +218,7 @@ namespace FSharp.ViewModule
                     // Each step mixes the running hash as constant + field hash + (h << 6) + (h >>
                     // 2), and the arithmetic wraps. With a seed of 0 the shifts add nothing, so
                     // this first step is the constant plus the list hash.
-                    hashValue = (-1640531527 + (((FSharpList<string>)thisCase._error).GetHashCode(comp) + ((hashValue << 6) + (hashValue >> 2))));
+                    hashValue = (-1640531527 + (thisCase._error.GetHashCode(comp) + ((hashValue << 6) + (hashValue >> 2))));
                     // The name uses string.GetHashCode rather than comp, and a null name counts as
                     // 0. This matches Equals, which always compares names ordinally whatever
                     // comparer it is given.
@@ -229,7 +229,7 @@ namespace FSharp.ViewModule
                 {
                     ValidationResult.EntityValidation thisCase = (ValidationResult.EntityValidation)this;
                     hashValue = 1;
-                    hashValue = (-1640531527 + (((FSharpList<string>)thisCase._error).GetHashCode(comp) + ((hashValue << 6) + (hashValue >> 2))));
+                    hashValue = (-1640531527 + (thisCase._error.GetHashCode(comp) + ((hashValue << 6) + (hashValue >> 2))));
                     return hashValue;
                 }
             }
@@ -268,7 +268,7 @@ namespace FSharp.ViewModule
                             // supplied comparer affects only the message lists.
                             if (System.String.Equals(thisCase._propertyName, otherCase._propertyName))
                             {
-                                return ((FSharpList<string>)(thisCase._error)).Equals(((FSharpList<string>)(otherCase._error)), comp);
+                                return thisCase._error.Equals(otherCase._error, comp);
                             }
                             else
                             {
@@ -279,7 +279,7 @@ namespace FSharp.ViewModule
                         {
                             ValidationResult.EntityValidation thisCase = (ValidationResult.EntityValidation)this;
                             ValidationResult.EntityValidation otherCase = (ValidationResult.EntityValidation)objTyped;
-                            return ((FSharpList<string>)(thisCase._error)).Equals(((FSharpList<string>)(otherCase._error)), comp);
+                            return thisCase._error.Equals(otherCase._error, comp);
                         }
                     }
                     else
@@ -295,7 +295,7 @@ namespace FSharp.ViewModule
             else
             {
                 // Only reached when called on a null reference; null equals only null.
-                return ((object)obj) == null;
+                return obj == null;
             }
         }
         
@@ -317,7 +317,7 @@ namespace FSharp.ViewModule
                             string otherName = otherCase._propertyName;
                             // Two null names count as equal. A null name never equals a non-null
                             // one.
-                            if (((thisName) == (otherName)) || ((thisName) != null && System.String.Equals(thisName, otherName)))
+                            if (thisName == otherName || (thisName != null && System.String.Equals(thisName, otherName)))
                             {
                                 // F# structural equality on the lists: the same length and
                                 // pairwise equal strings, in the same order. Two empty lists are
@@ -348,7 +348,7 @@ namespace FSharp.ViewModule
             }
             else
             {
-                return ((object)obj) == null;
+                return obj == null;
             }
         }
         
